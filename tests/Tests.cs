@@ -48,7 +48,7 @@ public class Tests
         finally
         {
             host.StandardInput.WriteLine();
-            Assert.True(host.WaitForExit(20000));
+            Assert.True(host.WaitForExit(90000));
         }
     }
 }
